@@ -5,14 +5,14 @@ namespace ASK.QueueConverter
 {
 	public class QueueConverter
 	{
-		#region Private Methods
+		#region Public Methods
 
 		/// <summary>
 		/// Get Case Contact (Guid) from CRM
 		/// </summary>
 		/// <param name="service">CRM Web Service wrapper.</param>
 		/// <returns>Guid of Case Contact.</returns>
-		private string GetCaseContactGuid(CrmService service)
+		public string GetCaseContactGuid(CrmService service)
 		{
 			ColumnSet col_contact;
 			ConditionExpression condition;
